@@ -63,7 +63,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetAsync(SetCostApplyOrderRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrder:Set", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrder/set", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrder/set", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetGenderAsync(SetGenderRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetGenderAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrder:SetGender", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrder/setGender", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrder/setGender", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetCostsRootInAsync(SetCostsRootInRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetCostsRootInAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrder:SetCostsRootIn", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrder/setCostsRootIn", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrder/setCostsRootIn", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetOrderStatusAsync(SetOrderStatusRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetOrderStatusAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrder:SetOrderStatus", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrder/setOrderStatus", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrder/setOrderStatus", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetStatusAsync(SetStatusRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetStatusAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrder:SetStatus", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrder/setStatus", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrder/setStatus", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> DeleteAsync(KeyCostApplyOrderRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.DeleteAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrder:Delete", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Delete, "costApplyOrder/delete", request, null, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Delete, "costApplyOrder/delete", request, null, null, null, "application/json", null, cancellationToken)
         );
 
         public Task<bool> RefreshTwiceApplyCostAsync(long id, CancellationToken cancellationToken = default) => SetAsync(

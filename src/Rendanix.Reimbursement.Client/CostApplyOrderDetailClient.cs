@@ -63,7 +63,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetAsync(SetCostApplyOrderDetailRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderDetail:Set", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderDetail/set", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderDetail/set", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetMedicareTypeAsync(SetMedicareTypeRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetMedicareTypeAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderDetail:SetMedicareType", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderDetail/setMedicareType", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderDetail/setMedicareType", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetCostsRootInAsync(SetCostsRootInRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetCostsRootInAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderDetail:SetCostsRootIn", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderDetail/setCostsRootIn", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderDetail/setCostsRootIn", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetTwiceRatioAsync(SetTwiceRatioRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetTwiceRatioAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderDetail:SetTwiceRatio", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderDetail/setTwiceRatio", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderDetail/setTwiceRatio", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> SetStatusAsync(SetStatusRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.SetStatusAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderDetail:SetStatus", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderDetail/setStatus", null, request, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderDetail/setStatus", null, request, null, null, "application/json", null, cancellationToken)
         );
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Rendanix.Reimbursement.Client
         public virtual Task<bool> DeleteAsync(KeyCostApplyOrderDetailRequest request, CancellationToken cancellationToken = default) => SetAsync(
             service => service.DeleteAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderDetail:Delete", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Delete, "costApplyOrderDetail/delete", request, null, null, null, "application/json", null, cancellationToken)
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Delete, "costApplyOrderDetail/delete", request, null, null, null, "application/json", null, cancellationToken)
         );
     }
 }

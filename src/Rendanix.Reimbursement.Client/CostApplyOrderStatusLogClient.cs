@@ -65,7 +65,7 @@ public class CostApplyOrderStatusLogClient : BaseClient<ICostApplyOrderStatusLog
         return SetAsync(
             service => service.SetAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderStatusLog:Set", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderStatusLog/set", null, request, cancellationToken: cancellationToken));
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderStatusLog/set", null, request, cancellationToken: cancellationToken));
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ public class CostApplyOrderStatusLogClient : BaseClient<ICostApplyOrderStatusLog
         return SetAsync(
             service => service.SetBeforOrderStatusAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderStatusLog:SetBeforOrderStatus", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderStatusLog/setBeforOrderStatus", null, request, cancellationToken: cancellationToken));
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderStatusLog/setBeforOrderStatus", null, request, cancellationToken: cancellationToken));
     }
 
     /// <summary>
@@ -89,7 +89,7 @@ public class CostApplyOrderStatusLogClient : BaseClient<ICostApplyOrderStatusLog
         return SetAsync(
             service => service.SetOrderStatusAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderStatusLog:SetOrderStatus", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderStatusLog/setOrderStatus", null, request, cancellationToken: cancellationToken));
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderStatusLog/setOrderStatus", null, request, cancellationToken: cancellationToken));
     }
 
     /// <summary>
@@ -101,7 +101,7 @@ public class CostApplyOrderStatusLogClient : BaseClient<ICostApplyOrderStatusLog
         return SetAsync(
             service => service.SetStatusAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderStatusLog:SetStatus", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Post, "costApplyOrderStatusLog/setStatus", null, request, cancellationToken: cancellationToken));
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Post, "costApplyOrderStatusLog/setStatus", null, request, cancellationToken: cancellationToken));
     }
 
     /// <summary>
@@ -123,6 +123,6 @@ public class CostApplyOrderStatusLogClient : BaseClient<ICostApplyOrderStatusLog
         return SetAsync(
             service => service.DeleteAsync(request, cancellationToken),
             publisher => publisher.PublishAsync("Rendanix.Reimbursement.CostApplyOrderStatusLog:Delete", request, cancellationToken),
-            baseUri => SendAsAsync<Response>(HttpMethod.Delete, "costApplyOrderStatusLog/delete", request, cancellationToken: cancellationToken));
+            baseUri => SendAsAsync<Rendanix.Model.Response>(HttpMethod.Delete, "costApplyOrderStatusLog/delete", request, cancellationToken: cancellationToken));
     }
 }
