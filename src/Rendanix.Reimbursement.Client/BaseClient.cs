@@ -32,9 +32,9 @@ public abstract class BaseClient<TService>(IServiceProvider provider, string ser
     {
         if (query != null)
             requestUri += "?" + string.Join("&", query.GetType().GetProperties()
-                .Select(property => (property.Name, Value: Convert.ToString(property.GetValue(query), CultureInfo.InvariantCulture)))
+                .Select(property => (property.Name, Value: property.GetValue(query)))
                 .Where(pair => pair.Value != null)
-                .Select(pair => $"{Uri.EscapeDataString(pair.Name)}={Uri.EscapeDataString(pair.Value!)}"));
+                .Select(pair => $"{Uri.EscapeDataString(pair.Name)}={Uri.EscapeDataString(Convert.ToString(pair.Value, CultureInfo.InvariantCulture)!)}"));
         using var request = new HttpRequestMessage(method, requestUri);
         if (body != null) request.Content = new StringContent(JsonSerializer.Serialize(body, JsonSerializerOptions.Web), encoding ?? Encoding.UTF8, contentType);
         foreach (var (name, value) in headers ?? new Dictionary<string, string>()) request.Headers.TryAddWithoutValidation(name, value);

@@ -20,7 +20,7 @@ public abstract class BaseService<TEntity, TItemResponse, TResponse, TListReques
     protected IQueryable<TEntity> Query(TListRequest request) => Filter(Db.Set<TEntity>().AsNoTracking(), request).OrderBy(entity => entity.Id);
 
     /// <summary>分页列表查询</summary>
-    protected async Task<IPagedList<TItemResponse>> PageAsync(TListRequest request, int pageIndex, int pageSize, CancellationToken cancellationToken)
+    protected async Task<IPagedList<TItemResponse>> PageAsync(TListRequest request, int pageIndex, int pageSize, CancellationToken cancellationToken = default)
     {
         var query = Query(request);
         return new PagedList<TItemResponse>
@@ -65,7 +65,7 @@ public abstract class BaseService<TEntity, TItemResponse, TResponse, TListReques
         => ChangeAsync(request.Id, entity => Db.Remove(entity), cancellationToken);
 
     /// <summary>修改一条记录并保存，不存在时返回 false</summary>
-    protected async Task<bool> ChangeAsync(long id, Action<TEntity> change, CancellationToken cancellationToken)
+    protected async Task<bool> ChangeAsync(long id, Action<TEntity> change, CancellationToken cancellationToken = default)
     {
         if (await Db.Set<TEntity>().FindAsync([id], cancellationToken) is not { } entity) return false;
         change(entity);
