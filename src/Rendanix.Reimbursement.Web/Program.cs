@@ -44,4 +44,4 @@ void Map<TService, TItemResponse, TResponse, TPageRequest, TListRequest, TKeyReq
 // 读：Response<T> { Data }；写：服务返回 true 时 Code 200，否则 Code 400
 static async Task<Response<T>> Read<T>(Task<T> task) => new() { Data = await task };
 
-static async Task<Response> Write(Task<bool> task) => await task ? new() : new() { Code = 400, Message = "记录不存在" };
+static async Task<Response> Write(Task<bool> task) => await task ? new() : new() { Code = StatusCodes.Status400BadRequest, Message = "记录不存在" };
